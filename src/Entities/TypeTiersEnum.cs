@@ -1,0 +1,8 @@
+namespace Lordaren.Core.Entities;
+
+public enum TypeTiersEnum {
+    Interne,
+    Agriculteur,
+    Autre,
+    Demandeur
+}

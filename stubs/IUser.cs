@@ -1,0 +1,5 @@
+// Stand-in for the unpublished GallaTor framework.
+namespace GallaTor.Domain.Authorization.Entities;
+
+public interface IUser {
+}
