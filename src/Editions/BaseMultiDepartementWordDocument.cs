@@ -11,21 +11,16 @@ public abstract class BaseMultiDepartementWordDocument<TEntity>(IServiceProvider
 
     protected Departement DetermineDepartementAppartenance(Tiers ti) {
         ArgumentNullException.ThrowIfNull(ti, nameof(ti));
-        Departement value;
 
         switch (ti.NumeroTiers.TypeTiers) {
             case Entities.TypeTiersEnum.Interne:
-                value = ti.NumeroTiers.ToDepartement();
-                break;
+                return ti.NumeroTiers.ToDepartement();
 
             case Entities.TypeTiersEnum.Agriculteur:
             case Entities.TypeTiersEnum.Autre:
             case Entities.TypeTiersEnum.Demandeur:
             default:
-                value = ti.CodePostal.StartsWith("68", StringComparison.Ordinal) ? Departement.Haut_Rhin : Departement.Bas_Rhin;
-                break;
+                return ti.CodePostal.StartsWith("68", StringComparison.Ordinal) ? Departement.Haut_Rhin : Departement.Bas_Rhin;
         }
-
-        return value;
     }
 }
